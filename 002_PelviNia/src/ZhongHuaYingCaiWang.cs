@@ -1,0 +1,72 @@
+using System;
+using System.Web;
+
+namespace PelviNia
+{
+    /// <summary>
+    /// 中华英才网：http://www.chinahr.com/
+    /// </summary>
+    public class ZhongHuaYingCaiWang : IGetUrl
+    {
+        #region IHostUrlReplace 成员
+
+        /// <summary>
+        /// Builds a task for the job search; two constant postdata fields go with every request.
+        /// </summary>
+        public string GetUrl(string keywords, string categoryidvalue, string province, string city, string biztype, bool memberlevel)
+        {
+            String taskString;
+
+            try
+            {
+                //http://searchjob.chinahr.com/GetSearchResult.awp?jtq=onlyrecord&urlKey=&myLocIDList=&myLocParentIDList=01010100&companyTypeIDList=&isInterView=1&positionName=%b9%dc%c0%ed%d4%b1&sj=&curPage=2&pageSize=20&recordCount=2000&orderField=&order=DESC
+
+                string postURL = "http://searchjob.chinahr.com/GetSearchResult.awp?jtq=onlyrecord&urlKey=myLocIDList=[省]&myLocParentIDList=[省]&companyTypeIDList=&isInterView=1&positionName=[关键字]&sj=1&curPage=[分页变量]&pageSize=20&recordCount=2000&orderField=&order=DESC";
+
+                // The placeholders are replaced inside taskUrlString after the label is added, so
+                // a keyword that contains a placeholder text would be changed as well.
+                String taskUrlString = postURL + " "+keywords+" 中华英才网_搜索任务";
+
+                String postdata ="";
+
+                // Built but not used in the output.
+                postdata += HttpUtility.UrlEncodeUnicode(keywords);
+
+                // The keyword goes into the URL unencoded.
+                taskUrlString = taskUrlString.Replace("[关键字]",keywords);
+
+                // Only an empty string removes the location parameters; null goes to the replace
+                // branch.
+                if(province!="")
+                {
+                    taskUrlString = taskUrlString.Replace("[省]", province);
+                }
+                else
+                {
+                    // This pattern must match the template text exactly or the "[省]" placeholders
+                    // stay in the URL.
+                    taskUrlString = taskUrlString.Replace("myLocIDList=[省]&myLocParentIDList=[省]&","");
+                }
+                
+                // Escapes the "&" in both the URL and the label so the attribute value stays valid
+                // XML.
+                taskUrlString = taskUrlString.Replace("&","&amp;");
+
+                taskString = "<?xml version=\"1.0\" encoding=\"utf-8\" ?>";
+                taskString += "<tasksetting><url urlvalue=\"" + taskUrlString + "\" /><postdatas>";
+                // Passed as the literal text shown, not evaluated.
+                taskString += "<postdata postname=\"jtUrl\" poststartvalue=\"document.location.href\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
+                taskString += "<postdata postname=\"hidRnd\" poststartvalue=\"tmpJtRefRnd\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
+                taskString += "</postdatas></tasksetting>";
+
+                return taskString;
+            }
+            catch (Exception e)
+            {
+                throw new GetUrlException(e.Message + "");
+            }
+        }
+
+        #endregion
+    }
+}
