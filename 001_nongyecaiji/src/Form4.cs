@@ -647,6 +647,7 @@ namespace nongyecaiji
         public Form4()
         {
             InitializeComponent();
+            tasklist = new ArrayList();
         }
 
         /// <summary>
@@ -718,6 +719,98 @@ namespace nongyecaiji
         {
         }
 
+        /// <summary>
+        /// The tasks of the selected rows of the task grid, each row's Tag being its task.
+        /// </summary>
+        private DataGridViewRow[] SelectedTaskRows()
+        {
+            DataGridViewRow[] rows = new DataGridViewRow[dataGridView1.SelectedRows.Count];
+            dataGridView1.SelectedRows.CopyTo(rows, 0);
+            return rows;
+        }
+
+        private void RunSelectedTaskMenu_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in SelectedTaskRows())
+            {
+                ((Task)row.Tag).Start();
+            }
+        }
+
+        private void StopSelectedTaskMenu_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in SelectedTaskRows())
+            {
+                ((Task)row.Tag).Stop();
+            }
+        }
+
+        private void DeleteTaskMenu_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in SelectedTaskRows())
+            {
+                Task task = (Task)row.Tag;
+                task.Stop();
+                tasklist.Remove(task);
+                dataGridView1.Rows.Remove(row);
+            }
+        }
+
+        private void ClearSelectedLogMenu_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in SelectedTaskRows())
+            {
+                ((Task)row.Tag).ClearLog();
+            }
+        }
+
+        #endregion
+
+        #region 任务列表
+        /// <summary>
+        /// Puts the task into tasklist and gives it one row of the task grid, whose Tag is the task.
+        /// </summary>
+        private void AddTask(Task task)
+        {
+            tasklist.Add(task);
+            int index = dataGridView1.Rows.Add(task.Name, task.State, task.Gatherednum);
+            dataGridView1.Rows[index].Tag = task;
+        }
+
+        /// <summary>
+        /// Shows each task's state and count in its row and the current row's log in listBox1, so
+        /// no worker thread touches a control.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in dataGridView1.Rows)
+            {
+                Task task = (Task)row.Tag;
+                row.Cells[taskstate.Index].Value = task.State;
+                row.Cells[taskgatherednum.Index].Value = task.Gatherednum;
+            }
+            object current = dataGridView1.CurrentRow == null ? null : dataGridView1.CurrentRow.Tag;
+            string[] log = current == null ? new string[0] : ((Task)current).Log;
+            if (listBox1.Tag != current || listBox1.Items.Count != log.Length)
+            {
+                listBox1.BeginUpdate();
+                listBox1.Items.Clear();
+                listBox1.Items.AddRange(log);
+                listBox1.EndUpdate();
+                listBox1.Tag = current;
+            }
+        }
+
+        /// <summary>
+        /// Stops every task.
+        /// </summary>
+        private void stop()
+        {
+            foreach (Task task in tasklist)
+            {
+                task.Stop();
+            }
+        }
         #endregion
         #region GetMetaWebMember
         /// <summary>
@@ -775,6 +868,7 @@ namespace nongyecaiji
         }
 
         #region LoadLog
+        private delegate void LoadLogEventHandler(object sender, LoadLogEventArgs e);
 
         #region LoadLogEventArgs
         /// <summary>
@@ -818,6 +912,7 @@ namespace nongyecaiji
         #endregion
         #endregion LoadLog end
         #region LoadConfig
+        private delegate void LoadConfigHandle(object sender, EventArgs e);
         private LoadConfigHandle bs;
         /// <summary>
         /// Null until a handler is attached; raise it only after a null check.

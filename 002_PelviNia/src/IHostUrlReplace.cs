@@ -11,11 +11,4 @@ namespace PelviNia
         {
         }
     }
-    /// <summary>
-    /// One implementation per site; each returns a complete tasksetting XML string.
-    /// </summary>
-    public interface IGetUrl
-    {
-        string GetUrl(string keywords, string categoryidvalue, string province, string city, string biztype, bool memberlevel);
-    }
 }

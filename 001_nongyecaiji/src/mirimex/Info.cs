@@ -1,0 +1,13 @@
+namespace nongyecaiji.mirimex
+{
+    /// <summary>
+    /// Made by Form4 when it is built; nothing is called on it.
+    /// </summary>
+    public class Info
+    {
+        static Info()
+        {
+            mirimexapplib.Startup();
+        }
+    }
+}
