@@ -7,6 +7,7 @@ using Xunit;
 
 namespace nongyecaiji.Tests
 {
+    [Collection("Form4")]
     public class Form4Tests
     {
         private static object Call(Form4 form, string method, params object[] args)

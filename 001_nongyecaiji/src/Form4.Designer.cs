@@ -188,6 +188,7 @@ namespace nongyecaiji
             this.buttonX12.Name = "buttonX12";
             this.buttonX12.Size = new System.Drawing.Size(300, 26);
             this.buttonX12.Text = "搜索";
+            this.buttonX12.Click += new System.EventHandler(this.buttonX12_Click);
             //
             // labelX1
             //
@@ -298,6 +299,7 @@ namespace nongyecaiji
             this.Name = "Form4";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "企业信息采集";
+            this.Load += new System.EventHandler(this.Form4_Load);
             this.splitContainer1.Panel1.ResumeLayout(false);
             this.splitContainer1.Panel2.ResumeLayout(false);
             this.splitContainer1.ResumeLayout(false);

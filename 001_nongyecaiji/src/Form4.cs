@@ -14,6 +14,8 @@ using nongyecaiji.mirimex;
 using System.Data.Common;
 using System.Data.OleDb;
 using System.Net.NetworkInformation;
+using System.IO;
+using System.Runtime.Serialization.Formatters.Binary;
 
 namespace nongyecaiji
 {
@@ -107,6 +109,8 @@ namespace nongyecaiji
         private bool isautomove = true;
 
         private string message="";
+        //窗体的日志（站点设置和搜索的消息），显示在当前任务的日志之前
+        private ArrayList formlog = new ArrayList();
         /// <summary>
         /// Starts unsignaled, so the first WaitOne blocks until some thread calls Set. Each Set
         /// releases exactly one waiter and then resets by itself. A Set with nobody waiting is kept
@@ -778,8 +782,8 @@ namespace nongyecaiji
         }
 
         /// <summary>
-        /// Shows each task's state and count in its row and the current row's log in listBox1, so
-        /// no worker thread touches a control.
+        /// Shows each task's state and count in its row, and in listBox1 the window's log followed
+        /// by the current row's log, so no worker thread touches a control.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
@@ -791,10 +795,11 @@ namespace nongyecaiji
             }
             object current = dataGridView1.CurrentRow == null ? null : dataGridView1.CurrentRow.Tag;
             string[] log = current == null ? new string[0] : ((Task)current).Log;
-            if (listBox1.Tag != current || listBox1.Items.Count != log.Length)
+            if (listBox1.Tag != current || listBox1.Items.Count != formlog.Count + log.Length)
             {
                 listBox1.BeginUpdate();
                 listBox1.Items.Clear();
+                listBox1.Items.AddRange(formlog.ToArray());
                 listBox1.Items.AddRange(log);
                 listBox1.EndUpdate();
                 listBox1.Tag = current;
@@ -856,8 +861,135 @@ namespace nongyecaiji
             this.stop();
         }
 
+        /// <summary>
+        /// Reads the site settings of one kind from rules/*.rule under the current directory, each
+        /// a Rule then a CompanyUrlRule written with BinaryFormatter, into arrayList as
+        /// DictionaryEntry(Rule, CompanyUrlRule). Every file is read for both kinds, so a file that
+        /// can't be read is told in the log on the Chinese pass only.
+        /// </summary>
         private void LoadOneSiteSetting(bool ischina, ArrayList arrayList)
         {
+            if (!Directory.Exists("rules"))
+            {
+                return;
+            }
+            foreach (string file in Directory.GetFiles("rules", "*.rule"))
+            {
+                try
+                {
+                    using (FileStream stream = File.OpenRead(file))
+                    {
+                        BinaryFormatter formatter = new BinaryFormatter();
+                        Rule rule = (Rule)formatter.Deserialize(stream);
+                        CompanyUrlRule companyurlrule = (CompanyUrlRule)formatter.Deserialize(stream);
+                        if (rule.Ischina == ischina)
+                        {
+                            arrayList.Add(new DictionaryEntry(rule, companyurlrule));
+                        }
+                    }
+                }
+                catch (Exception ex)
+                {
+                    if (ischina)
+                    {
+                        formlog.Add("站点设置 " + file + " 读取失败：" + ex.Message);
+                    }
+                }
+            }
+        }
+
+        /// <summary>
+        /// Lists the stored sites of both kinds in the site tree, one checkable node a site.
+        /// </summary>
+        private void Form4_Load(object sender, EventArgs e)
+        {
+            ArrayList sites = new ArrayList();
+            LoadOneSiteSetting(true, sites);
+            LoadOneSiteSetting(false, sites);
+            foreach (DictionaryEntry site in sites)
+            {
+                TreeNode node = treeView1.Nodes.Add(((Rule)site.Key).Rulename);
+                node.Tag = site;
+            }
+        }
+
+        /// <summary>
+        /// 搜索: for each checked site and each keyword, asks Service2 for the task setting and
+        /// makes a task of it. An empty answer means the site has no task for it.
+        /// </summary>
+        private void buttonX12_Click(object sender, EventArgs e)
+        {
+            PelviNia.Service2 service = new PelviNia.Service2();
+            string[] keywords = keywordstextbox.Lines;
+            foreach (TreeNode node in treeView1.Nodes)
+            {
+                if (!node.Checked)
+                {
+                    continue;
+                }
+                Rule rule = (Rule)((DictionaryEntry)node.Tag).Key;
+                foreach (string line in keywords)
+                {
+                    string keyword = line.Trim();
+                    if (keyword == "")
+                    {
+                        continue;
+                    }
+                    string setting;
+                    try
+                    {
+                        setting = rule.Ischina
+                            ? service.GetSearchUrl(rule.Rulename, keyword, companyclasscombobox.Text, areacombobox.Text, city.Text, modecombobox.Text, maimaitongcheckbox.Checked)
+                            : service.GetSearchUrlForEnglist(rule.Rulename, keyword, companyclasscombobox.Text, countrycombobox.Text, modecombobox.Text, maimaitongcheckbox.Checked);
+                    }
+                    catch (PelviNia.GetUrlException ex)
+                    {
+                        MessageBox.Show(rule.Rulename + "：" + ex.Message);
+                        continue;
+                    }
+                    if (setting == "")
+                    {
+                        formlog.Add(rule.Rulename + "：没有“" + keyword + "”的搜索任务");
+                        continue;
+                    }
+                    Searchdoc = new XmlDocument();
+                    Searchdoc.LoadXml(setting);
+                    AddTask(GetSearchTask(rule, (CompanyUrlRule)((DictionaryEntry)node.Tag).Value));
+                }
+            }
+            EndAllGetSearchTask(keywords);
+        }
+
+        /// <summary>
+        /// The task of the setting in Searchdoc: its address around [分页变量] and its post fields,
+        /// with the site's stored Subidentity, Suburlspliter, Gatherencoding, Startnum and Setp. The
+        /// rest of urlvalue after the address (tag and label) names it.
+        /// </summary>
+        private Task GetSearchTask(Rule rule, CompanyUrlRule siteurlrule)
+        {
+            string urlvalue = ((XmlElement)Searchdoc.SelectSingleNode("/tasksetting/url")).GetAttribute("urlvalue");
+            int space = urlvalue.IndexOf(' ');
+            string address = space < 0 ? urlvalue : urlvalue.Substring(0, space);
+            string taskname = space < 0 ? rule.Rulename : Uri.UnescapeDataString(urlvalue.Substring(space + 1));
+            int pageat = address.IndexOf("[分页变量]");
+            string urlfront = pageat < 0 ? address : address.Substring(0, pageat);
+            string urlback = pageat < 0 ? "" : address.Substring(pageat + "[分页变量]".Length);
+            PostData cutpage = null;
+            ArrayList posts = new ArrayList();
+            foreach (XmlElement node in Searchdoc.SelectNodes("/tasksetting/postdatas/postdata"))
+            {
+                PostData post = new PostData(node.GetAttribute("postname"), node.GetAttribute("isconst") == "true",
+                    node.GetAttribute("poststartvalue"), int.Parse(node.GetAttribute("setp")));
+                post.IsCutPage = node.GetAttribute("iscutpage") == "true";
+                if (post.IsCutPage)
+                {
+                    cutpage = post;
+                }
+                posts.Add(post);
+            }
+            CompanyUrlRule companyurlrule = new CompanyUrlRule(urlfront, urlback, siteurlrule.Subidentity, siteurlrule.Suburlspliter,
+                siteurlrule.Gatherencoding, siteurlrule.Startnum, siteurlrule.Setp, cutpage, posts.Count == 0 ? null : posts);
+            return new Task(taskname, companyurlrule, rule);
         }
 
         private void labelX1_DoubleClick(object sender, System.EventArgs e)
