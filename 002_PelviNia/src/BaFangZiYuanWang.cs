@@ -12,7 +12,7 @@ namespace PelviNia
     {
         #region IGetUrl 成员
         /// <summary>
-        /// Category and province are inserted exactly as given. Only the keyword is encoded, with
+        /// The category is inserted exactly as given. The keyword and the province are encoded with
         /// code page 936.
         /// </summary>
         public string GetUrl(string keywords, string categoryidvalue, string province, string city, string biztype, bool memberlevel)
@@ -24,11 +24,11 @@ namespace PelviNia
             string url = "http://company.b2b168.com/com0p[分页变量]t[行业]s[省]cgi0q[关键字].html";
             // The template has no '&', so this replacement changes nothing as it stands.
             url = url.Replace("&","&amp;");
-             System.Web.HttpUtility.UrlEncode(province, System.Text.Encoding.GetEncoding(936));
+             string shengvalue = System.Web.HttpUtility.UrlEncode(province, System.Text.Encoding.GetEncoding(936));
               // An empty keyword leaves "q" followed directly by ".html".
               url = url.Replace("[关键字]", System.Web.HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936)));
               url = url.Replace("[行业]", categoryidvalue);
-              url = url.Replace("[省]", province);
+              url = url.Replace("[省]", shengvalue);
 
                 string postdata = "";
                 string result = postdata;

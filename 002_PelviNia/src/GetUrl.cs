@@ -535,9 +535,7 @@ namespace PelviNia
         {
             try
             {
-                // The keyword and site label are joined onto the template itself. Later
-                // replacements and the & escaping therefore apply to that text too.
-                string templateurl = @"http://www.chinabig.net/company/search.php?kw=[关键字]&vip=0&type=0&catid=[行业]&mode=[经营模式]&areaid=[市]&size=0&mincapital=&maxcapital=&x=59&y=10&page=[分页变量] " + keywords + " 中华大黄页_搜索任务";
+                string templateurl = @"http://www.chinabig.net/company/search.php?kw=[关键字]&vip=0&type=0&catid=[行业]&mode=[经营模式]&areaid=[市]&size=0&mincapital=&maxcapital=&x=59&y=10&page=[分页变量]";
 
                 // Only this method checks categoryidvalue for null before comparing it to "".
                 if (categoryidvalue != null && categoryidvalue != "")
@@ -579,8 +577,7 @@ namespace PelviNia
                     templateurl = templateurl.Replace("[市]", "");
                 }
 
-                // This escapes every & in the whole string, including any in the raw keyword text
-                // that was appended to the template.
+                // Escapes every & in the address for the XML attribute.
                 templateurl = templateurl.Replace("&", "&amp;");
                 string TaskName = "";
                 TaskName = TaskName + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();

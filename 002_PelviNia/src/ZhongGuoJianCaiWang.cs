@@ -46,10 +46,14 @@ namespace PelviNia
                     urlpage = urlpage.Replace("&memberlevel=1", "");
                 }
 
-                // With an empty keyword the [关键字] placeholder is not replaced.
+                // An empty keyword leaves keywords= blank.
                 if (keywords != "")
                 {
                     urlpage = urlpage.Replace("[关键字]", HttpUtility.UrlEncode(keywords, Encoding.GetEncoding(936)));
+                }
+                else
+                {
+                    urlpage = urlpage.Replace("[关键字]", "");
                 }
 
                 // Escaped last, after all pair removals, for the XML attribute.

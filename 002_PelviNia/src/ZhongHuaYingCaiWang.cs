@@ -21,7 +21,7 @@ namespace PelviNia
             {
                 //http://searchjob.chinahr.com/GetSearchResult.awp?jtq=onlyrecord&urlKey=&myLocIDList=&myLocParentIDList=01010100&companyTypeIDList=&isInterView=1&positionName=%b9%dc%c0%ed%d4%b1&sj=&curPage=2&pageSize=20&recordCount=2000&orderField=&order=DESC
 
-                string postURL = "http://searchjob.chinahr.com/GetSearchResult.awp?jtq=onlyrecord&urlKey=myLocIDList=[省]&myLocParentIDList=[省]&companyTypeIDList=&isInterView=1&positionName=[关键字]&sj=1&curPage=[分页变量]&pageSize=20&recordCount=2000&orderField=&order=DESC";
+                string postURL = "http://searchjob.chinahr.com/GetSearchResult.awp?jtq=onlyrecord&urlKey=&myLocIDList=[省]&myLocParentIDList=[省]&companyTypeIDList=&isInterView=1&positionName=[关键字]&sj=1&curPage=[分页变量]&pageSize=20&recordCount=2000&orderField=&order=DESC";
 
                 // The placeholders are replaced inside taskUrlString after the label is added, so
                 // a keyword that contains a placeholder text would be changed as well.
