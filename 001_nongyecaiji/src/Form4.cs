@@ -724,7 +724,8 @@ namespace nongyecaiji
         }
 
         /// <summary>
-        /// The tasks of the selected rows of the task grid, each row's Tag being its task.
+        /// The selected rows of the task grid, copied so that rows can be removed while walking
+        /// them; each row's Tag is its task.
         /// </summary>
         private DataGridViewRow[] SelectedTaskRows()
         {

@@ -5,9 +5,5 @@ namespace nongyecaiji.mirimex
     /// </summary>
     public class Info
     {
-        static Info()
-        {
-            mirimexapplib.Startup();
-        }
     }
 }
