@@ -37,6 +37,10 @@ namespace nongyecaiji
         /// started with is still the current one, so Stop ends it after the request under way.
         /// </summary>
         private volatile int run = 0;
+        /// <summary>
+        /// Taken around every change of state and run.
+        /// </summary>
+        private object statelock = new object();
         private int requesttimeout = 20000;
 
         public Task(string name, CompanyUrlRule companyurlrule, Rule rule)
@@ -82,7 +86,7 @@ namespace nongyecaiji
 
         public void Start()
         {
-            lock (seen)
+            lock (statelock)
             {
                 if (state == "运行")
                 {
@@ -98,7 +102,7 @@ namespace nongyecaiji
 
         public void Stop()
         {
-            lock (seen)
+            lock (statelock)
             {
                 if (state == "运行")
                 {
@@ -168,7 +172,7 @@ namespace nongyecaiji
 
         private void End(int myrun, string endstate)
         {
-            lock (seen)
+            lock (statelock)
             {
                 if (myrun == run)
                 {
