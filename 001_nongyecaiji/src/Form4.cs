@@ -928,7 +928,8 @@ namespace nongyecaiji
                 {
                     continue;
                 }
-                Rule rule = (Rule)((DictionaryEntry)node.Tag).Key;
+                DictionaryEntry site = (DictionaryEntry)node.Tag;
+                Rule rule = (Rule)site.Key;
                 foreach (string line in keywords)
                 {
                     string keyword = line.Trim();
@@ -955,7 +956,7 @@ namespace nongyecaiji
                     }
                     Searchdoc = new XmlDocument();
                     Searchdoc.LoadXml(setting);
-                    AddTask(GetSearchTask(rule, (CompanyUrlRule)((DictionaryEntry)node.Tag).Value));
+                    AddTask(GetSearchTask(rule, (CompanyUrlRule)site.Value));
                 }
             }
             EndAllGetSearchTask(keywords);
