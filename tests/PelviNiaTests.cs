@@ -1,3 +1,4 @@
+using System;
 using System.Xml;
 using PelviNia;
 using Xunit;
@@ -18,9 +19,9 @@ namespace nongyecaiji.Tests
             return ((XmlElement)doc.SelectSingleNode("/tasksetting/url")).GetAttribute("urlvalue").Split(' ');
         }
 
-        private string Chinese(string sitename, string keywords = "apple", string province = "")
+        private string Chinese(string sitename, string keywords = "apple", string province = "", string city = "", string biztype = "")
         {
-            return service.GetSearchUrl(sitename, keywords, "", province, "", "", false);
+            return service.GetSearchUrl(sitename, keywords, "", province, city, biztype, false);
         }
 
         [Fact]
@@ -55,9 +56,45 @@ namespace nongyecaiji.Tests
         }
 
         [Fact]
-        public void BaFangZiYuanWangEncodesTheProvinceInGbk()
+        public void ProvincesGoIntoTheAddressGbkEncoded()
         {
             Assert.Contains("ts%b1%b1%be%a9cgi0q", UrlValue(Chinese("八方资源", "apple", "北京"))[0]);
+            Assert.Contains("&Region=%b1%b1%be%a9&", UrlValue(Chinese("买麦网", "apple", "北京"))[0]);
+            Assert.Contains("&province=%b1%b1%be%a9&", UrlValue(Chinese("中国涂料在线", "apple", "北京"))[0]);
+            Assert.Contains("?City=%b1%b1%be%a9&", UrlValue(Chinese("中国广告媒体", "apple", "北京"))[0]);
+        }
+
+        [Fact]
+        public void TheAllProvincesChoiceIsNoProvinceFilter()
+        {
+            Assert.Contains("&Province=&", UrlValue(Chinese("中国家电网", "apple", "全部省"))[0]);
+            Assert.Contains("/0/-1/-1/-1/", UrlValue(Chinese("铭万网", "apple", "全部省", "全部市"))[0]);
+        }
+
+        [Fact]
+        public void KeywordsAreEncodedAsTheSiteReadsThem()
+        {
+            Assert.EndsWith("?key=%c6%bb%b9%fb", UrlValue(Chinese("58同城", "苹果", "", "beijing"))[0]);
+            Assert.EndsWith("_k%e8%8b%b9%e6%9e%9c.html", UrlValue(Chinese("中国食品机械网", "苹果"))[0]);
+            Assert.Contains("&positionName=%c6%bb%b9%fb&", UrlValue(Chinese("中华英才网", "苹果"))[0]);
+        }
+
+        [Fact]
+        public void WangShangGuangJiaoHuiSendsTheBusinessTypeAsBusinessType()
+        {
+            Assert.Contains("&BusinessType=%e7%94%9f%e4%ba%a7%e5%95%86&", UrlValue(Chinese("网上广交会", "apple", "", "", "生产商"))[0]);
+        }
+
+        [Fact]
+        public void ATwoWordKeywordStaysInTheTag()
+        {
+            foreach (string sitename in new[] { "千禧网", "中国泵阀网", "中国石材网", "中国中小企业河南网", "八方资源", "中华大黄页", "买麦网", "中国涂料在线", "中华英才网", "中国电力设备网", "智通人才网", "阿里巴巴" })
+            {
+                string[] urlvalue = UrlValue(Chinese(sitename, "red apple", "北京"));
+
+                Assert.Equal(3, urlvalue.Length);
+                Assert.StartsWith("red apple", Uri.UnescapeDataString(urlvalue[1].Replace('+', ' ')));
+            }
         }
 
         [Fact]

@@ -91,18 +91,18 @@ namespace nongyecaiji.Tests
         public void SearchMakesATaskForEachCheckedSiteAndKeyword()
         {
             Open("中国农业网", true, "Alibaba", false);
-            Search("apple", "", "pear");
+            Search("apple", "", "green pear");
 
             Task[] tasks = Tasks();
             Assert.Equal(4, tasks.Length);
-            Assert.Equal(new[] { "apple", "pear", "apple", "pear" }, tasks.Select(t => t.Name.Split('_')[0]).ToArray());
+            Assert.Equal(new[] { "apple", "green pear", "apple", "green pear" }, tasks.Select(t => t.Name.Split('_')[0]).ToArray());
             Assert.Equal("http://www.agronet.com.cn/company/List?page=", UrlRule(tasks[1]).Urlfront);
-            Assert.Equal("&objCateID=0&city=0&areaID=&workingType=0&vipRoleLevelID=-1&q=pear", UrlRule(tasks[1]).Urlback);
+            Assert.Equal("&objCateID=0&city=0&areaID=&workingType=0&vipRoleLevelID=-1&q=green+pear", UrlRule(tasks[1]).Urlback);
             Assert.Equal("http://www.alibaba.com/suppliers/apple/--------------------------/", UrlRule(tasks[2]).Urlfront);
             Assert.Equal(".html", UrlRule(tasks[2]).Urlback);
             Assert.Equal("/company/", UrlRule(tasks[2]).Subidentity);
             Assert.Null(UrlRule(tasks[2]).Cutpagepostdata);
-            Assert.Equal(new[] { "apple", "", "pear" }, Find<TextBox>("keywordstextbox").Lines);
+            Assert.Equal(new[] { "apple", "", "green pear" }, Find<TextBox>("keywordstextbox").Lines);
         }
 
         [Fact]
@@ -119,6 +119,7 @@ namespace nongyecaiji.Tests
         public void APostPagedSiteGivesATaskWithItsCutPageField()
         {
             Open("千禧网", true);
+            Find<ComboBox>("areacombobox").Text = "山东";
             Search("apple");
 
             CompanyUrlRule urlrule = UrlRule(Tasks().Single());

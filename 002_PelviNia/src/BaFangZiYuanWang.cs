@@ -24,7 +24,7 @@ namespace PelviNia
             string url = "http://company.b2b168.com/com0p[分页变量]t[行业]s[省]cgi0q[关键字].html";
             // The template has no '&', so this replacement changes nothing as it stands.
             url = url.Replace("&","&amp;");
-             string shengvalue = System.Web.HttpUtility.UrlEncode(province, System.Text.Encoding.GetEncoding(936));
+             string shengvalue = province == "全部省" ? "" : System.Web.HttpUtility.UrlEncode(province, System.Text.Encoding.GetEncoding(936));
               // An empty keyword leaves "q" followed directly by ".html".
               url = url.Replace("[关键字]", System.Web.HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936)));
               url = url.Replace("[行业]", categoryidvalue);
@@ -35,9 +35,7 @@ namespace PelviNia
 
                 postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
 
-                // Here the tag is inserted without URL-encoding. A space in any input would add
-                // extra fields to the task line.
-                postdata = url + " " + postdata + " 八方资源网_搜索任务";
+                postdata = url + " " + System.Web.HttpUtility.UrlEncode(postdata) + " 八方资源网_搜索任务";
 
                 postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 

@@ -445,18 +445,18 @@ namespace PelviNia
                 string templateurl = @"http://searchui.search.mainone.com/kca/[分页变量]/0/[省]/[市]/-1/[经营模式]/[关键字]/[行业]/-1.htm";
 
                 templateurl = templateurl.Replace("&", "&amp;");
-                // temp starts at -1, so an empty province falls through to -1 without an else
-                // branch. With nothing filled in, the address reads
+                // temp starts at -1, so an empty province or "全部省" falls through to -1 without an
+                // else branch. With nothing filled in, the address reads
                 // /kca/[分页变量]/0/-1/-1/-1/-1/-1/-1/-1.htm.
                 string temp = "-1";
 
-                if (province != "")
+                if (province != "" && province != "全部省")
                 {
                     temp = HttpUtility.UrlEncode(province, Encoding.GetEncoding(936));
                 }
                 templateurl = templateurl.Replace("[省]", temp);
 
-                if (city != "")
+                if (city != "" && city != "全部市")
                 {
                     temp = HttpUtility.UrlEncode(city, Encoding.GetEncoding(936));
                 }
@@ -568,7 +568,7 @@ namespace PelviNia
                 }
 
                 // The city is put into areaid. Province is not used in the address.
-                if (city != "")
+                if (city != "" && city != "全部市")
                 {
                     templateurl = templateurl.Replace("[市]", HttpUtility.UrlEncode(city, Encoding.UTF8));
                 }
@@ -581,9 +581,7 @@ namespace PelviNia
                 templateurl = templateurl.Replace("&", "&amp;");
                 string TaskName = "";
                 TaskName = TaskName + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
-                // Here the task name is added without URL encoding, unlike most of the other
-                // sites.
-                string url = templateurl + " " + TaskName + " 中华大黄页_搜索任务";
+                string url = templateurl + " " + HttpUtility.UrlEncode(TaskName) + " 中华大黄页_搜索任务";
 
                 url = "<?xml version=\"1.0\" encoding=\"utf-8\" ?>" +
                                 "<tasksetting>" +
@@ -705,8 +703,7 @@ namespace PelviNia
 
                 string TaskName = "";
                 TaskName = TaskName + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
-                // The task name goes into the attribute unencoded.
-                string url = templateurl + " " + TaskName + " 中国电力设备网_搜索任务";
+                string url = templateurl + " " + HttpUtility.UrlEncode(TaskName) + " 中国电力设备网_搜索任务";
                 url = "<?xml version=\"1.0\" encoding=\"utf-8\" ?>" +
                                 "<tasksetting>" +
                                     "<url urlvalue=\"" + url + "\" />" +
@@ -810,8 +807,8 @@ namespace PelviNia
 
                 string TaskName = "";
                 TaskName = TaskName + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
-                // The task name goes in unencoded, after the address.
-                string url = templateurl + " " + TaskName + " 阿里巴巴_搜索任务";
+                // The task name goes in URL-encoded, after the address.
+                string url = templateurl + " " + HttpUtility.UrlEncode(TaskName) + " 阿里巴巴_搜索任务";
  
                 url = "<?xml version=\"1.0\" encoding=\"utf-8\" ?>" +
                                 "<tasksetting>" +

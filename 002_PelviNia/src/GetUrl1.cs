@@ -57,8 +57,8 @@ namespace PelviNia
         }
 
         /// <summary>
-        /// Unlike most sites here, this one puts the raw keyword after the address, not the encoded
-        /// parameter string, and escapes "&amp;" only once the whole address is built, so the
+        /// Unlike most sites here, this one puts the URL-encoded keyword after the address, not the
+        /// encoded parameter string, and escapes "&amp;" only once the whole address is built, so the
         /// escape also reaches any "&amp;" in the unencoded province or city.
         /// </summary>
         public string GetUrl(string keywords, string categoryidvalue, string province, string city, string biztype, bool memberlevel)
@@ -66,7 +66,7 @@ namespace PelviNia
             try
             {
                 //http://search.hbeb.com/corporation/search.php?province=%D6%D0%B9%FA1493424&area=1493424&orgtype=1493424&keyword=1493424&pages=1493424
-                string url = "http://www.hbeb.com/corporation/search.php?province=[省]&area=[市]&orgtype=[经营模式]&keyword=[关键字]&pages=[分页变量] " + keywords + " 每日商务网_搜索任务";
+                string url = "http://www.hbeb.com/corporation/search.php?province=[省]&area=[市]&orgtype=[经营模式]&keyword=[关键字]&pages=[分页变量] " + HttpUtility.UrlEncode(keywords) + " 每日商务网_搜索任务";
                 if (keywords != null && keywords != "")
                 {
                     string keyvalue = HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936));
@@ -78,8 +78,9 @@ namespace PelviNia
                 }
                 // Province and city are inserted without encoding, so they must already be in URL
                 // form. A null province or city is not equal to "", so Replace gets null and
-                // removes the placeholder, which is the same result as the empty branch.
-                if (province != "")
+                // removes the placeholder, which is the same result as the empty branch. "全部省"
+                // and "全部市" go to the empty branch.
+                if (province != "" && province != "全部省")
                 {
                     url = url.Replace("[省]", province);
                 }
@@ -87,7 +88,7 @@ namespace PelviNia
                 {
                     url = url.Replace("[省]", "");
                 }
-                if (city != "")
+                if (city != "" && city != "全部市")
                 {
                     url = url.Replace("[市]", city);
                 }
@@ -104,9 +105,6 @@ namespace PelviNia
                     url = url.Replace("[经营模式]", "");
                 }
 
-                // The keyword after the address is not encoded, so a space in it adds further
-                // space-separated fields, and a quote or "<" in it ends up raw inside the XML
-                // attribute.
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + url.Replace("&", "&amp;") + "\" /><postdatas></postdatas></tasksetting>";
                 return xml;
             }
@@ -291,7 +289,7 @@ namespace PelviNia
             try
             {
                 //http://search.paper.com.cn/company_result.php
-                string url = "http://search.paper.com.cn/company_result.php " + keywords + " 中国纸网_搜索任务";
+                string url = "http://search.paper.com.cn/company_result.php " + HttpUtility.UrlEncode(keywords) + " 中国纸网_搜索任务";
                 string HTTP_GD = "";
                 // A null or empty keyword posts an empty keywords field.
                 if (keywords != null && keywords != "")
@@ -537,10 +535,13 @@ namespace PelviNia
                         else
                         {
                             // The "&" escape runs only on the fallback address. The regex link is
-                            // stored unescaped, and when both fetches return "" the address is
-                            // stored unescaped too.
+                            // stored unescaped.
                             url = url.Replace("&", "&amp;");
                         }
+                    }
+                    else
+                    {
+                        url = url.Replace("&", "&amp;");
                     }
                 }
                 catch (Exception ex)
@@ -550,9 +551,7 @@ namespace PelviNia
                 //保存初始检索规则参数，导出的时候用
                 string urlvalue = "";
                 urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
-                // Here the parameter string is not URL-encoded, so a space in any value splits the
-                // address, parameter and task-name fields.
-                urlvalue = url + " " + urlvalue + " 慧聪网_搜索任务";
+                urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " 慧聪网_搜索任务";
 
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";
                 return xml;
@@ -660,7 +659,7 @@ namespace PelviNia
                 //保存初始检索规则参数，导出的时候用
                 string urlvalue = "";
                 urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
-                urlvalue = url + " " + urlvalue + " 慧聪网_搜索任务";
+                urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " 慧聪网_搜索任务";
 
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";
                 return xml;
@@ -760,7 +759,7 @@ namespace PelviNia
                 //保存初始检索规则参数，导出的时候用
                 string urlvalue = "";
                 urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
-                urlvalue = url + " " + urlvalue + " 慧聪网_搜索任务";
+                urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " 慧聪网_搜索任务";
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";
                 return xml;
             }
@@ -920,15 +919,15 @@ namespace PelviNia
             try
             {
 
-                // Search by form post. The raw keyword follows the address and no "_搜索任务" suffix
-                // is added. "page" is the paging post field.
-                string url = "http://www.a.com.cn/enterprise/awhy/List.asp " + keywords + " 中华广告网";
+                // Search by form post. The URL-encoded keyword follows the address and no "_搜索任务"
+                // suffix is added. "page" is the paging post field.
+                string url = "http://www.a.com.cn/enterprise/awhy/List.asp " + HttpUtility.UrlEncode(keywords) + " 中华广告网";
 
                 string HTTP_GD = HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936));
-                // Category and province are posted as given, with no encoding and no check for the
-                // select-all options. smallSort is always posted empty.
-                string HTTP_LX = categoryidvalue;
-                string HTTP_Province = province;
+                // Category and province are posted GBK-encoded like the keyword; "全部省" posts an
+                // empty province. smallSort is always posted empty.
+                string HTTP_LX = HttpUtility.UrlEncode(categoryidvalue, System.Text.Encoding.GetEncoding(936));
+                string HTTP_Province = province == "全部省" ? "" : HttpUtility.UrlEncode(province, System.Text.Encoding.GetEncoding(936));
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + url + "\" /><postdatas>";
                 xml += "<postdata postname=\"page\" poststartvalue=\"1\" isconst=\"false\" iscutpage=\"true\" setp=\"1\" />";
                 xml += "<postdata postname=\"Keywd\" poststartvalue=\"" + HTTP_GD + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
@@ -954,7 +953,7 @@ namespace PelviNia
     {
         /// <summary>
         /// The template is already "&amp;amp;"-escaped. The parameter string after the address is
-        /// not URL-encoded, so spaces in values split the fields.
+        /// URL-encoded.
         /// </summary>
         public string GetUrl(string keywords, string categoryidvalue, string province, string city, string biztype, bool memberlevel)
         {
@@ -973,7 +972,7 @@ namespace PelviNia
                 //'保存初始检索规则参数，导出的时候用
                 string urlvalue = "";
                 urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
-                urlvalue = url + " " + urlvalue + " 中国真空泵网_搜索任务";
+                urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " 中国真空泵网_搜索任务";
 
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";
                 return xml;

@@ -25,9 +25,9 @@ namespace PelviNia
                 // would have no keyword.
                 if (keywords != null && keywords != "")
                 {
-                    // Here the raw keyword is used as the description, not the usual
+                    // Here the encoded keyword is used as the description, not the usual
                     // underscore-joined criteria.
-                    urlpage = "http://b2b.qx100.com/qy/list/[关键字].html " + keywords + " 千禧网_搜索任务";  
+                    urlpage = "http://b2b.qx100.com/qy/list/[关键字].html " + HttpUtility.UrlEncode(keywords) + " 千禧网_搜索任务";  
 
                     string keywordvalue;
                     keywordvalue = HttpUtility.UrlEncode(keywords, Encoding.UTF8);
@@ -37,7 +37,7 @@ namespace PelviNia
                 }
                 else
                 { 
-                    urlpage = "http://b2b.qx100.com/qy/list/[关键字].html " + keywords +" 千禧网_搜索任务";
+                    urlpage = "http://b2b.qx100.com/qy/list/[关键字].html " + HttpUtility.UrlEncode(keywords) +" 千禧网_搜索任务";
                     // For example, "…/qy/list/[关键字].html" becomes "…/qy/index.html".
                     urlpage = urlpage.Replace("list/[关键字]", "index");
                 }
@@ -57,10 +57,10 @@ namespace PelviNia
                 // A null province reaches UrlEncode and yields null, but the check below skips it
                 // anyway.
                 string shengvalue = province == "" ? "" : HttpUtility.UrlEncode(province, Encoding.UTF8);
-                if (province != null && province != "")
+                if (province != null && province != "" && province != "全部省")
                 {
                     // The same province value is posted for both sf and cs. These fields are
-                    // omitted entirely when no province is given.
+                    // omitted entirely when no province, or "全部省", is given.
                     urlSetting += "<postdata postname=\"sf\" poststartvalue=\"" + shengvalue + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />" +
                                         "<postdata postname=\"cs\" poststartvalue=\"" + shengvalue + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
                 }

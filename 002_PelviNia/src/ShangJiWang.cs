@@ -22,7 +22,7 @@ namespace PelviNia
             try
             {
                 //配置下载网页地址..
-                StrUrl = "http://www.118114.net/dwr/call/plaincall/SearcherManager.searchEnterprise.dwr " + SecurityElement.Escape(keywords) + " 商集网_搜索任务";
+                StrUrl = "http://www.118114.net/dwr/call/plaincall/SearcherManager.searchEnterprise.dwr " + HttpUtility.UrlEncode(keywords) + " 商集网_搜索任务";
 
 
                 //替换关键字.

@@ -23,7 +23,7 @@ namespace PelviNia
             try
             {
                 //配置下载网页地址..
-                StrUrl = "http://yellowpage.114.vnet.cn/search.do " + SecurityElement.Escape(keywords) + " 商易搜_搜索任务";
+                StrUrl = "http://yellowpage.114.vnet.cn/search.do " + HttpUtility.UrlEncode(keywords) + " 商易搜_搜索任务";
 
 
                 //替换关键字.

@@ -20,7 +20,7 @@ namespace PelviNia
             {
                 //http://ebusiness.cantonfair.org.cn/cn/suppliers/search_result.aspx?keyword=%A5%FD&BusinessType=%C9%FA%B2%FA%C9%CC&ProductType=%C1%AA%BF%B3&Province=%B1%B1%BE%A9&city=-1&pagesize=50&x=40&y=13&page=[分页变量]
                 //http://ebusiness.cantonfair.org.cn/cn/suppliers/search_result.aspx?page=1&city=-1&keyword=&province=广东&BusinessType=生产商&ProductType=灯具&pagesize=50&x=40&y=13
-                String postURL = "http://ebusiness.cantonfair.org.cn/cn/suppliers/search_result.aspx?keyword=[关键字]&BizType=[经营模式]&ProductType=[企业分类]&province=[省]&pagesize=50&x=40&y=13&page=[分页变量]";
+                String postURL = "http://ebusiness.cantonfair.org.cn/cn/suppliers/search_result.aspx?keyword=[关键字]&BusinessType=[经营模式]&ProductType=[企业分类]&province=[省]&pagesize=50&x=40&y=13&page=[分页变量]";
               
                 // Escaped before the values are put in, so an "&" coming from a value would not be
                 // escaped.
@@ -49,7 +49,7 @@ namespace PelviNia
                     postURL = postURL.Replace("[企业分类]", "");
                 }
 
-                // Only an empty string clears BizType; null goes to the encode branch.
+                // Only an empty string clears BusinessType; null goes to the encode branch.
                 if (biztype != "")
                 {
                     string province_gb = HttpUtility.UrlEncode(biztype, Encoding.UTF8);

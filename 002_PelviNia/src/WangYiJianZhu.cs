@@ -23,9 +23,8 @@ namespace PelviNia
                 string postdata = "";
 
                 string result = postdata;
-                // The tag gets the same escaping before URL-encoding, so it matches the stored
-                // address.
-                postdata = postdata + keywords + "_" + categoryidvalue.Replace("&", "&amp;").Replace("=", "&#061;") + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
+                // The tag takes the category as given; URL-encoding keeps its '&' and '='.
+                postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
                 postdata =  url + " " + System.Web.HttpUtility.UrlEncode(postdata) +" 网易建筑_搜索任务";
                 postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 

@@ -40,7 +40,7 @@ namespace PelviNia
                 }
 
                 //替换经营模式.
-                StrUrl = StrUrl.Replace("[经营模式]", SecurityElement.Escape(biztype));
+                StrUrl = StrUrl.Replace("[经营模式]", HttpUtility.UrlEncode(biztype, System.Text.Encoding.GetEncoding(936)));
 
                 //后加的关键词标识码
                 String A = "";

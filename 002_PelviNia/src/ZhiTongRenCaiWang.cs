@@ -20,13 +20,14 @@ namespace PelviNia
             try
             {
                 //http://s.job5156.com/Search.shtml?type=PersonSearch&page=6&statejobfunction=joblocation=%E7%9C%81-ALL-NULL-NULL-ALL&sortby=DEFAULT&key=%E7%AB%9E%E9%80%89%E8%A1%8C%E4%B8%9A%E7%BD%91&EnterprisedAddress=%E7%9C%81-ALL-NULL-NULL
-                string url = "http://s.job5156.com/Search.shtml?type=PersonSearch&amp;page=[分页变量] " + keywords + " 智通人才网_搜索任务";
+                string url = "http://s.job5156.com/Search.shtml?type=PersonSearch&amp;page=[分页变量] " + System.Web.HttpUtility.UrlEncode(keywords) + " 智通人才网_搜索任务";
                 // The posted keyword is encoded with code page 936. The site expects GBK bytes in
                 // the form.
                 string keywordssearch = System.Web.HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936));
                 string cmb3 = province;
-                // A non-empty city replaces the province, so only one place is posted.
-                if (city != "")
+                // A non-empty city other than "全部市" replaces the province, so only one place is
+                // posted.
+                if (city != "" && city != "全部市")
                 {
                     cmb3 = city;
                 }

@@ -39,9 +39,7 @@ namespace PelviNia
 
         postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
 
-        // The tag here is not URL-encoded. Spaces in any input would add extra fields to the task
-        // line.
-        postdata = url + " " + postdata + " 中国泵阀网_搜索任务";
+        postdata = url + " " + System.Web.HttpUtility.UrlEncode(postdata) + " 中国泵阀网_搜索任务";
         postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 
         result = postdata;

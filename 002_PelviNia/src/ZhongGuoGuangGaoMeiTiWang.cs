@@ -12,8 +12,8 @@ namespace PelviNia
     #region IGetUrl 成员
 
     /// <summary>
-    /// The keyword is always encoded with code page 936, even when empty. The province is inserted
-    /// raw.
+    /// The keyword and the province are encoded with code page 936, the keyword even when empty.
+    /// "全部省" leaves City empty.
     /// </summary>
     public string GetUrl(string keywords, string categoryidvalue, string province, string city, string biztype, bool memberlevel)
     {
@@ -26,9 +26,8 @@ namespace PelviNia
         url = url.Replace("[关键字]", System.Web.HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936)));
         try
         {
-          // '&' is escaped before [省] is replaced, so an '&' inside the province stays raw in the
-          // XML attribute.
-          url = url.Replace("&", "&amp;").Replace("[省]", province);
+          // '&' is escaped before [省] is replaced; the encoded province brings no '&'.
+          url = url.Replace("&", "&amp;").Replace("[省]", province == "全部省" ? "" : System.Web.HttpUtility.UrlEncode(province, System.Text.Encoding.GetEncoding(936)));
         }
         catch (Exception ex)
         {

@@ -25,8 +25,8 @@ namespace PelviNia
                 // The '&' escape is done first. The encoded values inserted afterwards contain no
                 // '&'.
                 StrUrl = StrUrl.Replace("&", "&amp;");
-                //替换省份.
-                StrUrl = StrUrl.Replace("[省]", HttpUtility.UrlEncode(province, System.Text.Encoding.GetEncoding(936)));
+                //替换省份. "全部省" leaves Province empty.
+                StrUrl = StrUrl.Replace("[省]", province == "全部省" ? "" : HttpUtility.UrlEncode(province, System.Text.Encoding.GetEncoding(936)));
 
                 //替换关键字.	
                 StrUrl = StrUrl.Replace("[关键字]", HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936)));

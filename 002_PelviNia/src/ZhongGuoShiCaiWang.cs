@@ -24,7 +24,7 @@ namespace PelviNia
                 // Runs before the values are put in, and the template has no "&".
                 postURL = postURL.Replace("&", "&amp;");
 
-                String province_gb = HttpUtility.UrlEncode(province, Encoding.GetEncoding("gb2312"));
+                String province_gb = province == "全部省" ? "" : HttpUtility.UrlEncode(province, Encoding.GetEncoding("gb2312"));
 
                 postURL = postURL.Replace("[省]",province_gb);
 
@@ -35,9 +35,7 @@ namespace PelviNia
 
                 string postdata = "";
                 postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel;
-                // Unlike the other sites, the label is not URL-encoded, so its spaces become part
-                // of the space-separated url value.
-                String taskUrlString = postURL + " " + postdata + " 中国石材网_搜索任务";
+                String taskUrlString = postURL + " " + HttpUtility.UrlEncode(postdata) + " 中国石材网_搜索任务";
 
                 taskString = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + taskUrlString + "\" /><postdatas></postdatas></tasksetting>";
 

@@ -26,7 +26,7 @@ namespace PelviNia
                 //http://www.foodjx.com/Company/a_t0/list_p1_k%e9%a3%9f%e5%93%81.html
                 postURL = postURL.Replace("&","&amp;");
                 // The keyword follows "_k" directly, so an empty keyword gives "list_p1_k.html".
-                postURL = postURL.Replace("[关键字]", HttpUtility.UrlEncode(keywords, Encoding.GetEncoding("gb2312")));
+                postURL = postURL.Replace("[关键字]", HttpUtility.UrlEncode(keywords, Encoding.UTF8));
                 string postdata = "";
                 postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel;
 

@@ -19,12 +19,12 @@ namespace PelviNia
                 // Escapes & first because the URL ends up inside an XML attribute. The encoded
                 // values inserted afterwards never contain a bare &.
                 urlpage = urlpage.Replace("&", "&amp;");
-                string shengvalue = province;
-                // The province is inserted raw, not URL-encoded. A null province just removes the
+                // "全部省" chooses no province. A null province encodes to null, which removes the
                 // placeholder.
+                string shengvalue = province == "全部省" ? "" : HttpUtility.UrlEncode(province, Encoding.GetEncoding(936));
                 urlpage = urlpage.Replace("[省]", shengvalue);
-                // Code page 936 is the Simplified Chinese GBK encoding, and it must match what the
-                // site expects. A null keyword encodes to null, which removes the placeholder.
+                // Code page 936 is the Simplified Chinese GBK encoding, used for the province too, and
+                // it must match what the site expects. A null keyword encodes to null, which removes the placeholder.
                 urlpage = urlpage.Replace("[关键字]", HttpUtility.UrlEncode(keywords, Encoding.GetEncoding(936)));
 
                 string ztdescription = "";  // 任务描写
@@ -32,7 +32,7 @@ namespace PelviNia
 
                 // The attribute value is the URL, a space, the description and a space-separated
                 // site label.
-                string posturl = urlpage + " " + ztdescription + " 中国涂料在线_搜索任务";
+                string posturl = urlpage + " " + HttpUtility.UrlEncode(ztdescription) + " 中国涂料在线_搜索任务";
 
                 string urlSetting = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + posturl + "\" /><postdatas></postdatas></tasksetting>";
 

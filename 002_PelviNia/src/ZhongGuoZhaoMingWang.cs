@@ -22,9 +22,8 @@ namespace PelviNia
                 // through the "start" field.
                 String postURL = "http://www.lightingchina.com/member/search.asp";//必须指定
 
-                // The keyword is joined raw with spaces, so the url value carries the search text
-                // as typed, not the encoded form.
-                string taskUrlString = postURL + " " + keywords + " 中国照明网_搜索任务";
+                // The keyword is joined URL-encoded, so a space in it cannot split the url value.
+                string taskUrlString = postURL + " " + HttpUtility.UrlEncode(keywords) + " 中国照明网_搜索任务";
 
                 //关键字使用gb2312
                 string keywords_gb = HttpUtility.UrlEncode(keywords, Encoding.GetEncoding("gb2312"));
@@ -40,11 +39,11 @@ namespace PelviNia
                 taskxml += "<postdata postname=\"type2\" poststartvalue=\"0\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
                 taskxml += "<postdata postname=\"comp_kind\" poststartvalue=\"0\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
                 taskxml += "<postdata postname=\"s_aim\" poststartvalue=\"product\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
-                // Only the keyword is encoded; province and city go into the XML exactly as passed
-                // in.
+                // Only the keyword is encoded; province and city go into the XML as passed in, and
+                // "全部省" or "全部市" as empty.
                 taskxml += "<postdata postname=\"keyword\" poststartvalue=\"" + keywords_gb + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
-                taskxml += "<postdata postname=\"s_area\" poststartvalue=\"" + province + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
-                taskxml += "<postdata postname=\"Area\" poststartvalue=\"" + city + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
+                taskxml += "<postdata postname=\"s_area\" poststartvalue=\"" + (province == "全部省" ? "" : province) + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
+                taskxml += "<postdata postname=\"Area\" poststartvalue=\"" + (city == "全部市" ? "" : city) + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
                 // The single paging field: it starts at 1 and steps by 20, so the second page
                 // posts start=21 and the third start=41.
                 taskxml += "<postdata postname=\"start\" poststartvalue=\"1\" isconst=\"false\" iscutpage=\"true\" setp=\"20\" />";

@@ -22,9 +22,9 @@ namespace PelviNia
             try
             {
                 // "&amp;" is written pre-escaped here, because this address is not passed through
-                // an escape step later. The keyword after the space is escaped for XML.
+                // an escape step later. The keyword after the space is URL-encoded.
                 StrUrl = @"http://www.smehen.gov.cn/Enterprise/qykList.aspx?" +
-                    @"TTxtFind=[关键字]&amp;Path=/EnterPrise/qyk2.aspx?id= " + SecurityElement.Escape(keywords) + " 中国中小企业河南网_搜索任务";
+                    @"TTxtFind=[关键字]&amp;Path=/EnterPrise/qyk2.aspx?id= " + HttpUtility.UrlEncode(keywords) + " 中国中小企业河南网_搜索任务";
 
                 //替换关键字.
                 //先编码.

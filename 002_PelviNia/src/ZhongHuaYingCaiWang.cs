@@ -23,21 +23,20 @@ namespace PelviNia
 
                 string postURL = "http://searchjob.chinahr.com/GetSearchResult.awp?jtq=onlyrecord&urlKey=&myLocIDList=[省]&myLocParentIDList=[省]&companyTypeIDList=&isInterView=1&positionName=[关键字]&sj=1&curPage=[分页变量]&pageSize=20&recordCount=2000&orderField=&order=DESC";
 
-                // The placeholders are replaced inside taskUrlString after the label is added, so
-                // a keyword that contains a placeholder text would be changed as well.
-                String taskUrlString = postURL + " "+keywords+" 中华英才网_搜索任务";
+                // The placeholders are replaced inside taskUrlString after the label is added; the
+                // label is URL-encoded, so its brackets no longer read as a placeholder.
+                String taskUrlString = postURL + " "+HttpUtility.UrlEncode(keywords)+" 中华英才网_搜索任务";
 
                 String postdata ="";
 
-                // Built but not used in the output.
-                postdata += HttpUtility.UrlEncodeUnicode(keywords);
+                // The keyword as the site takes it: GBK percent-encoded, as in the sample above.
+                postdata += HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936));
 
-                // The keyword goes into the URL unencoded.
-                taskUrlString = taskUrlString.Replace("[关键字]",keywords);
+                taskUrlString = taskUrlString.Replace("[关键字]",postdata);
 
-                // Only an empty string removes the location parameters; null goes to the replace
-                // branch.
-                if(province!="")
+                // Only an empty string or "全部省" removes the location parameters; null goes to
+                // the replace branch.
+                if(province!="" && province!="全部省")
                 {
                     taskUrlString = taskUrlString.Replace("[省]", province);
                 }

@@ -27,20 +27,20 @@ namespace PelviNia
                 //配置下载网页地址..
                 StrUrl = "http://www.jobcn.com/search/position/result.jsp?jobFunction=0&calling=0&positionPostDate=366" +
                     @"&otherFlag=3&jobLocation=[省市]&source=default_page" +
-                    @"&keyword=[关键字]&workLocation=&keywordType=2 " + keywords + " 卓博网_搜索任务";
+                    @"&keyword=[关键字]&workLocation=&keywordType=2 " + HttpUtility.UrlEncode(keywords) + " 卓博网_搜索任务";
                 //替换关键字.
 
                 //先编码.
                 NewKeywords = HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936));
                 //替换省份.
-                String tempProvince = province;
-                // An empty province leaves the location empty. Otherwise it becomes
+                String tempProvince = province == "全部省" ? "" : province;
+                // An empty province or "全部省" leaves the location empty. Otherwise it becomes
                 // "province,city".
                 if (tempProvince != "")
                 {
                     // With no city chosen, the province is repeated in the city slot. For example,
                     // "广东" becomes "广东,广东".
-                    if (city != "")
+                    if (city != "" && city != "全部市")
                         tempProvince = tempProvince + "," + city;
                     else
                         tempProvince = tempProvince + ","+tempProvince;	//未选城市时以省份代替城市

@@ -22,20 +22,19 @@ namespace PelviNia
             try
             {
                 // Bracketed tokens are placeholders filled in below. The address ends with a
-                // space, the raw keyword, another space and the task label, so the keyword stays
-                // readable after the URL.
+                // space, the URL-encoded keyword, another space and the task label.
                 StrUrl = @"http://search.51job.com/jobsearch/search_result.php?fromJs=1&jobarea=[市]&district=0000" +
                                                 @"&funtype=0000&industrytype=00&issuedate=9"+
                                                 @"&providesalary=99&keyword=[关键字]&keywordtype=2"+
                                                 @"&curr_page=[分页变量]&lang=c&stype=2&postchannel=0000" +
                                                 @"&workyear=99&cotype=99&degreefrom=99&jobterm=01" +
-                                                @"&lonlat=0%2C0&radius=-1&ord_field=0&list_type=0&fromType=14 " + keywords + " 51Job_搜索任务";
+                                                @"&lonlat=0%2C0&radius=-1&ord_field=0&list_type=0&fromType=14 " + HttpUtility.UrlEncode(keywords) + " 51Job_搜索任务";
 
                 //替换关键字.
                 //先编码.
                 NewKeywords = HttpUtility.UrlEncode(keywords, System.Text.Encoding.UTF8);
-                // This replaces only the placeholder. The raw keyword copy after the space is left
-                // as typed.
+                // This replaces only the placeholder. The keyword copy after the space keeps its own
+                // encoding.
                 StrUrl = StrUrl.Replace("[关键字]", NewKeywords);
                 // Code page 936 is GBK. The posted keyword and dis_keyword fields use this form,
                 // not the UTF-8 one put into the address.
@@ -44,9 +43,9 @@ namespace PelviNia
 
                 //替换省份.
                 String tempProvince = province;
-                // A non-empty city takes precedence over the province. An empty city keeps the
-                // province as the area value.
-                if (city != "")
+                // A non-empty city takes precedence over the province. An empty city or "全部市"
+                // keeps the province as the area value.
+                if (city != "" && city != "全部市")
                 {
                     tempProvince = city;
                 }

@@ -26,8 +26,8 @@ namespace PelviNia
                 postURL = postURL.Replace("&", "&amp;");
                 postURL = postURL.Replace("[市]", city);
                 postURL = postURL.Replace("[行业]", categoryidvalue);
-                // The keyword is UTF-8 percent-encoded.
-                postURL = postURL.Replace("[关键字]", HttpUtility.UrlEncode(keywords, Encoding.UTF8));
+                // The keyword is GB2312 percent-encoded, as in the sample below.
+                postURL = postURL.Replace("[关键字]", HttpUtility.UrlEncode(keywords, Encoding.GetEncoding("gb2312")));
                 //http://beijing.58.com/oilp/pn2/?key=%cd%bc%c6%ac%bc%d3%b9%a4%d3%d0%cf%de%d4%f0%c8%ce
                 String postdata = "";
 			
