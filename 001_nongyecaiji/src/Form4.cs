@@ -972,7 +972,7 @@ namespace nongyecaiji
             string urlvalue = ((XmlElement)Searchdoc.SelectSingleNode("/tasksetting/url")).GetAttribute("urlvalue");
             int space = urlvalue.IndexOf(' ');
             string address = space < 0 ? urlvalue : urlvalue.Substring(0, space);
-            string taskname = space < 0 ? rule.Rulename : Uri.UnescapeDataString(urlvalue.Substring(space + 1).Replace('+', ' '));
+            string taskname = space < 0 ? rule.Rulename : System.Web.HttpUtility.UrlDecode(urlvalue.Substring(space + 1));
             int pageat = address.IndexOf("[分页变量]");
             string urlfront = pageat < 0 ? address : address.Substring(0, pageat);
             string urlback = pageat < 0 ? "" : address.Substring(pageat + "[分页变量]".Length);
