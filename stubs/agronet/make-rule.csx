@@ -1,7 +1,7 @@
 // Writes rules/中国农业网.rule, the site setting for the stand-in site beside it, with the program's
 // own classes: a Rule then a CompanyUrlRule, one after the other with BinaryFormatter.
 // Run from this folder after a build:
-//   MONO_PATH=../../001_nongyecaiji/bin/Debug/net48 csharp -r:nongyecaiji.exe make-rule.csx
+//   MONO_PATH=../../nongyecaiji/bin/Debug/net48 csharp -r:nongyecaiji.exe make-rule.csx
 using System.IO;
 using System.Runtime.Serialization.Formatters.Binary;
 using nongyecaiji;
