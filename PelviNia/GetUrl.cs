@@ -27,9 +27,9 @@ namespace PelviNia
     /// Builds the search task for the 72ec company search. Province and city go into the address as
     /// raw path text.
     /// </summary>
-    public class ZhongGuoJiXieWang : IGetUrl
+    public class YiXiWang : IGetUrl
     {
-        public ZhongGuoJiXieWang() { }
+        public YiXiWang() { }
 
         public string GetUrl(string keywords, string categoryidvalue, string province, string city, string biztype, bool memberlevel)
         {

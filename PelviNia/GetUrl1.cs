@@ -949,7 +949,7 @@ namespace PelviNia
     /// <summary>
     /// 中国真空泵网
     /// </summary>
-    public class ZhongGuoZhenKongBengFaWang : IGetUrl
+    public class ZhongGuoZhenKongBengWang : IGetUrl
     {
         /// <summary>
         /// The template is already "&amp;amp;"-escaped. The parameter string after the address is

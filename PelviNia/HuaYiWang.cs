@@ -6,7 +6,7 @@ namespace PelviNia
 {
     public class HuaYiWang : IGetUrl
     {
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a GET task with the keyword, province, city and category all gb2312 encoded.

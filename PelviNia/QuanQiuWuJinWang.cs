@@ -6,7 +6,7 @@ namespace PelviNia
 {
     public class QuanQiuWuJinWang:IGetUrl
     {
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a task whose path fields are separated by "_"; an empty input leaves its field

@@ -145,9 +145,7 @@ namespace PelviNia
             }
             else if (sitename.Contains("亿禧网"))
             {
-                // The builder chosen for a key is the one named in the branch, even where the
-                // class name does not read like the key. Change the mapping only on purpose.
-                IGetUrl igeturl = new ZhongGuoJiXieWang();
+                IGetUrl igeturl = new YiXiWang();
                 return igeturl.GetUrl(keywords, categoryidvalue, province, city, biztype, memberlevel);
             }
             else if (sitename.Contains("商集网"))
@@ -294,7 +292,7 @@ namespace PelviNia
             {
                 // The ASCII key is case-sensitive, so a lower-case spelling of the site name does
                 // not reach this builder.
-                IGetUrl igeturl = new _1Job();
+                IGetUrl igeturl = new _51Job();
                 return igeturl.GetUrl(keywords, categoryidvalue, province, city, biztype, memberlevel);
             }
             else if (sitename.Contains("智通人才网"))
@@ -386,22 +384,22 @@ namespace PelviNia
             {
                 // The four keys differ only in the trailing digit, and each one selects its own
                 // builder. A display name must carry the exact digit.
-                IGetUrl igeturl = new HanNanHuangYe0();
+                IGetUrl igeturl = new HaiNanHuangYe0();
                 return igeturl.GetUrl(keywords, categoryidvalue, province, city, biztype, memberlevel);
             }
             else if (sitename.Contains("海南黄页1"))
             {
-                IGetUrl igeturl = new HanNanHuangYe1();
+                IGetUrl igeturl = new HaiNanHuangYe1();
                 return igeturl.GetUrl(keywords, categoryidvalue, province, city, biztype, memberlevel);
             }
             else if (sitename.Contains("海南黄页2"))
             {
-                IGetUrl igeturl = new HanNanHuangYe2();
+                IGetUrl igeturl = new HaiNanHuangYe2();
                 return igeturl.GetUrl(keywords, categoryidvalue, province, city, biztype, memberlevel);
             }
             else if (sitename.Contains("海南黄页3"))
             {
-                IGetUrl igeturl = new HanNanHuangYe3();
+                IGetUrl igeturl = new HaiNanHuangYe3();
                 return igeturl.GetUrl(keywords, categoryidvalue, province, city, biztype, memberlevel);
             }
             else if (sitename.Contains("中国食用油网"))
@@ -431,7 +429,7 @@ namespace PelviNia
             }
             else if (sitename.Contains("58同城"))
             {
-                IGetUrl igeturl = new _8BeiJingZhan();
+                IGetUrl igeturl = new _58BeiJingZhan();
                 return igeturl.GetUrl(keywords, categoryidvalue, province, city, biztype, memberlevel);
             }
             else if (sitename.Contains("中华广告网"))
@@ -456,7 +454,7 @@ namespace PelviNia
             }
             else if (sitename.Contains("中国真空泵网"))
             {
-                IGetUrl igeturl = new ZhongGuoZhenKongBengFaWang();
+                IGetUrl igeturl = new ZhongGuoZhenKongBengWang();
                 return igeturl.GetUrl(keywords, categoryidvalue, province, city, biztype, memberlevel);
             }
             else if (sitename.Contains("中国铝业网"))

@@ -6,7 +6,7 @@ namespace PelviNia
 {
     public class ShangJiWang2:IGetUrl
     {
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a GET task where the page number is the first number in the file name.

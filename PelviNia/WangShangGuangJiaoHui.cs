@@ -6,7 +6,7 @@ namespace PelviNia
 {
     public class WangShangGuangJiaoHui:IGetUrl
     {
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a GET task; the province, category and type are UTF-8 encoded while the keyword

@@ -7,7 +7,7 @@ namespace PelviNia
     public class ZhongGuoChangShangWang:IGetUrl
     {
 
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a GET task with the keyword only, UTF-8 encoded.

@@ -6,7 +6,7 @@ namespace PelviNia
 {
     public class ZhongGuoFangZhiWang:IGetUrl
     {
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a task whose path segments are separated by "--"; the keyword, category and

@@ -6,7 +6,7 @@ namespace PelviNia
 {
     public class ZhongGuoHuaGongWang:IGetUrl
     {
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a GET task for the supplier search; the keyword and province are both GB2312

@@ -7,7 +7,7 @@ namespace PelviNia
     public class ZhongGuoShiCaiWang:IGetUrl
     {
 
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a task whose search fields are separated by "-" in the file name.

@@ -7,7 +7,7 @@ namespace PelviNia
     public class ZhongGuoShiPinJiXieWang:IGetUrl
     {
 
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a task whose page number and keyword are parts of the file name:

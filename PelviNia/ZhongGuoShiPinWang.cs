@@ -7,7 +7,7 @@ namespace PelviNia
     public class ZhongGuoShiPinWang:IGetUrl
     {
 
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a GET task with the keyword only, gb2312 encoded; the other inputs go only into

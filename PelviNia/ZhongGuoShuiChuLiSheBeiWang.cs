@@ -6,7 +6,7 @@ namespace PelviNia
 {
     public class ZhongGuoShuiChuLiSheBeiWang:IGetUrl
     {
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a GET task with the keyword, business type and province encoded in UTF-8.

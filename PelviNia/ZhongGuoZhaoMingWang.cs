@@ -64,7 +64,7 @@ namespace PelviNia
     /// </summary>
     public class YiBiDuoWang : IGetUrl
     {
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a GET task whose URL carries a page placeholder; no form fields are posted.

@@ -8,7 +8,7 @@ namespace PelviNia
     /// </summary>
     public class ZhongHuaYingCaiWang : IGetUrl
     {
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a task for the job search; two constant postdata fields go with every request.

@@ -3,9 +3,9 @@ using System.Web;
 
 namespace PelviNia
 {
-    public class HanNanHuangYe3:IGetUrl
+    public class HaiNanHuangYe3:IGetUrl
     {
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a task with a fixed address; only the page number changes, and the search inputs

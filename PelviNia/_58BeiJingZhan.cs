@@ -4,9 +4,9 @@ using System.Web;
 
 namespace PelviNia
 {
-    public class _8BeiJingZhan:IGetUrl
+    public class _58BeiJingZhan:IGetUrl
     {
-        #region IHostUrlReplace 成员
+        #region IGetUrl 成员
 
         /// <summary>
         /// Builds a task whose host depends on the city, so city must be the site's subdomain name,

@@ -3,10 +3,10 @@ using System;
 namespace PelviNia
 {
   /// <summary>
-  /// The three HanNanHuangYe classes differ only in the zeros before the page number and in the
+  /// The three HaiNanHuangYe classes differ only in the zeros before the page number and in the
   /// task name.
   /// </summary>
-  public  class HanNanHuangYe0:IGetUrl 
+  public  class HaiNanHuangYe0:IGetUrl 
   {
     #region IGetUrl 成员
 
@@ -45,7 +45,7 @@ namespace PelviNia
   /// <summary>
   /// Two zeros before the page, for page numbers with two digits, e.g. hainan0012.
   /// </summary>
-  public  class HanNanHuangYe1:IGetUrl 
+  public  class HaiNanHuangYe1:IGetUrl 
   {
     #region IGetUrl 成员
 
@@ -80,7 +80,7 @@ namespace PelviNia
   /// <summary>
   /// One zero before the page, for page numbers with three digits, e.g. hainan0123.
   /// </summary>
-  public  class HanNanHuangYe2:IGetUrl 
+  public  class HaiNanHuangYe2:IGetUrl 
   {
     #region IGetUrl 成员
 

@@ -7,7 +7,7 @@ namespace PelviNia
     /// <summary>
     /// 51Jobs求职的采集实例.
     /// </summary>
-    public class _1Job : IGetUrl
+    public class _51Job : IGetUrl
     {
         /// <summary>
         /// Builds the 51Job task setting: a start address, then the form fields posted for each
