@@ -68,8 +68,6 @@ namespace PelviNia
 
                 string postdata = "";
 
-                string result = postdata;
-
                 // The tag has five fields: keyword, category, country, type, member flag. Parsers
                 // must not expect a city field.
                 postdata = postdata + keywords + "_" + categoryidvalue + "_" + country + "_" + biztype + "_" + memberlevel.ToString();
@@ -77,9 +75,7 @@ namespace PelviNia
                 postdata = url + " " + System.Web.HttpUtility.UrlEncode(postdata) + " Alibaba_搜索任务";
                 postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 
-                result = postdata;
-
-                return result;
+                return postdata;
             }
             catch (Exception ex)
             {

@@ -34,7 +34,7 @@ namespace PelviNia
                 url = url.Replace("[关键字]", HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936)));//
 
                 string urlvalue = "";
-                urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
+                urlvalue = urlvalue + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
                 // The parameter string is URL-encoded so that its spaces cannot be taken for the
                 // separators between address, parameters and task name.
                 urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " 搜屋网上海站_搜索任务";
@@ -161,7 +161,7 @@ namespace PelviNia
                     url = url.Replace("[关键字]", "");
                 }
                 string urlvalue = "";
-                urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
+                urlvalue = urlvalue + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
                 urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " 化工设备网_搜索任务";
 
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";
@@ -192,7 +192,7 @@ namespace PelviNia
                 url = url.Replace("[关键字]", HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936)));//
 
                 string urlvalue = "";
-                urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
+                urlvalue = urlvalue + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
                 urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " 广州在线_搜索任务";
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";
                 return xml;
@@ -256,7 +256,7 @@ namespace PelviNia
                 }
 
                 string urlvalue = "";
-                urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + country + "_" + biztype + "_" + memberlevel.ToString();
+                urlvalue = urlvalue + keywords + "_" + categoryidvalue + "_" + country + "_" + biztype + "_" + memberlevel.ToString();
                 urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " Ecplaza_搜索任务";
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";
                 return xml;
@@ -343,7 +343,7 @@ namespace PelviNia
 
                 //'保存初始检索规则参数，导出的时候用
                 string urlvalue = "";
-                urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
+                urlvalue = urlvalue + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
                 urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " 生意宝_搜索任务";
 
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";
@@ -380,7 +380,7 @@ namespace PelviNia
                 url = url.Replace("[关键字]", HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936)));//
 
                 string urlvalue = "";
-                urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
+                urlvalue = urlvalue + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
                 urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " 湖北黄页网_搜索任务";
 
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";
@@ -550,7 +550,7 @@ namespace PelviNia
                 }
                 //保存初始检索规则参数，导出的时候用
                 string urlvalue = "";
-                urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
+                urlvalue = urlvalue + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
                 urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " 慧聪网_搜索任务";
 
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";
@@ -658,7 +658,7 @@ namespace PelviNia
                 url = url.Replace("&", "&amp;");//
                 //保存初始检索规则参数，导出的时候用
                 string urlvalue = "";
-                urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
+                urlvalue = urlvalue + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
                 urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " 慧聪网_搜索任务";
 
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";
@@ -758,7 +758,7 @@ namespace PelviNia
                 url = url.Replace("&", "&amp;");//
                 //保存初始检索规则参数，导出的时候用
                 string urlvalue = "";
-                urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
+                urlvalue = urlvalue + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
                 urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " 慧聪网_搜索任务";
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";
                 return xml;
@@ -883,7 +883,7 @@ namespace PelviNia
 
 
                 string urlvalue = "";
-                urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + country + "_" + biztype + "_" + memberlevel.ToString();
+                urlvalue = urlvalue + keywords + "_" + categoryidvalue + "_" + country + "_" + biztype + "_" + memberlevel.ToString();
                 urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " Ec21_搜索任务";
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";
                 return xml;
@@ -971,7 +971,7 @@ namespace PelviNia
                 }
                 //'保存初始检索规则参数，导出的时候用
                 string urlvalue = "";
-                urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
+                urlvalue = urlvalue + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
                 urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " 中国真空泵网_搜索任务";
 
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";
@@ -1025,7 +1025,7 @@ namespace PelviNia
                     url = url.Replace("[关键字]", "");
                 }
                 string urlvalue = "";
-                urlvalue = urlvalue + keywords + "" + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
+                urlvalue = urlvalue + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
                 urlvalue = url + " " + HttpUtility.UrlEncode(urlvalue) + " 中国石油物资网_搜索任务";
 
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + urlvalue + "\" /><postdatas></postdatas></tasksetting>";

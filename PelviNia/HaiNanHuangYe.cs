@@ -23,16 +23,12 @@ namespace PelviNia
 
         string postdata = "";
 
-        string result = postdata;
-
         postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
 
         postdata = url + " " + System.Web.HttpUtility.UrlEncode(postdata) + " 海南黄页0_搜索任务";
         postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 
-        result = postdata;
-
-        return result;
+        return postdata;
       }
       catch (Exception ex)
       {
@@ -58,16 +54,12 @@ namespace PelviNia
 
         string postdata = "";
 
-        string result = postdata;
-
         postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
 
         postdata = url + " " + System.Web.HttpUtility.UrlEncode(postdata) + " 海南黄页1_搜索任务";
         postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 
-        result = postdata;
-
-        return result;
+        return postdata;
       }
       catch (Exception ex)
       {
@@ -94,16 +86,12 @@ namespace PelviNia
 
         string postdata = "";
 
-        string result = postdata;
-
         postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
 
         postdata = url + " " + System.Web.HttpUtility.UrlEncode(postdata) + " 海南黄页2_搜索任务";
         postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 
-        result = postdata;
-
-        return result;
+        return postdata;
       }
       catch (Exception ex)
       {

@@ -18,21 +18,19 @@ namespace PelviNia
             try
             {
                 String postURL = "http://hy.shidui.com/hainan/hainan[分页变量].html";
-                // A plain copy of the template; the page placeholder stays for the crawler.
-                string temp=postURL;
 
                 string postdata = "";
                 // Label of all six inputs joined by "_", URL-encoded below.
                 postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel;
 
-                String taskUrlString = temp + " " + HttpUtility.UrlEncode(postdata) + " 海南黄页3_搜索任务";
+                String taskUrlString = postURL + " " + HttpUtility.UrlEncode(postdata) + " 海南黄页3_搜索任务";
                 taskString = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + taskUrlString + "\" /><postdatas></postdatas></tasksetting>";
 
                 return taskString;
             }
             catch (Exception e)
             {
-                throw new GetUrlException(e.Message + "");
+                throw new GetUrlException(e.Message);
             }
         }
 

@@ -56,8 +56,6 @@ namespace PelviNia
 
                 string postdata = "";
 
-                string result = postdata;
-
                 // The tag joins the inputs with underscores, e.g. "阀门_ _广东_ _ _False" shape:
                 // keyword, category, province, city, type, member flag.
                 postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
@@ -67,9 +65,7 @@ namespace PelviNia
                 postdata = url + " " + System.Web.HttpUtility.UrlEncode(postdata) + " 环保设备网_搜索任务";
                 postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 
-                result = postdata;
-
-                return result;
+                return postdata;
             }
             catch (Exception ex)
             {

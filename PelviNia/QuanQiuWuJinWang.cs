@@ -84,7 +84,7 @@ namespace PelviNia
             }
             catch (Exception e)
             {
-                throw new GetUrlException(e.Message + "");
+                throw new GetUrlException(e.Message);
             }
         }
 

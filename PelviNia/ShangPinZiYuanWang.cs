@@ -46,17 +46,13 @@ namespace PelviNia
 
                 string postdata = "";
 
-                string result = postdata;
-
                 postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
 
                 // The URL-encoded tag keeps the space-separated task line at three fields.
                 postdata = url + " " + System.Web.HttpUtility.UrlEncode(postdata) + " 商品资源网_搜索任务";
                 postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 
-                result = postdata;
-
-                return result;
+                return postdata;
             }
             catch (Exception ex)
             {

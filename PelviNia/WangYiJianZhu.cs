@@ -22,15 +22,12 @@ namespace PelviNia
               
                 string postdata = "";
 
-                string result = postdata;
                 // The tag takes the category as given; URL-encoding keeps its '&' and '='.
                 postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
                 postdata =  url + " " + System.Web.HttpUtility.UrlEncode(postdata) +" 网易建筑_搜索任务";
                 postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 
-                result = postdata;
-
-                return result;
+                return postdata;
             }
             catch (Exception ex)
             {

@@ -35,8 +35,6 @@ namespace PelviNia
 
         string postdata = "";
 
-        string result = postdata;
-
         postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
 
         // Task line is "address, space, URL-encoded tag, space, site name". Encoding the tag keeps
@@ -46,9 +44,7 @@ namespace PelviNia
         // the XML attribute.
         postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 
-        result = postdata;
-
-        return result;
+        return postdata;
       }
       catch (Exception ex)
       {

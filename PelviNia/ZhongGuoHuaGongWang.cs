@@ -42,7 +42,7 @@ namespace PelviNia
              }
              catch (Exception e)
              {
-                 throw new GetUrlException(e.Message + "");
+                 throw new GetUrlException(e.Message);
              }
 
         }

@@ -38,7 +38,7 @@ namespace PelviNia
             }
             catch (Exception e)
             {
-                throw new GetUrlException(e.Message + "");
+                throw new GetUrlException(e.Message);
             }
         }
 

@@ -38,8 +38,6 @@ namespace PelviNia
 
                 string postdata = "";
 
-                string result = postdata;
-
                 postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
 
                 // The tag is URL-encoded so the space-separated task line keeps exactly three
@@ -47,9 +45,7 @@ namespace PelviNia
                 postdata = url + " " + System.Web.HttpUtility.UrlEncode(postdata) + " 中国箱包网_搜索任务";
                 postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 
-                result = postdata;
-
-                return result;
+                return postdata;
             }
             catch (Exception ex)
             {

@@ -54,8 +54,6 @@ namespace PelviNia
 
                 string postdata = "";
 
-                string result = postdata;
-
                 // The tag order is keyword, category, province, city, type, member flag. Code that
                 // parses the tag depends on this order.
                 postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
@@ -64,9 +62,7 @@ namespace PelviNia
                 postdata = url + " " + System.Web.HttpUtility.UrlEncode(postdata) + " 中国冶金设备网_搜索任务";
                 postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 
-                result = postdata;
-
-                return result;
+                return postdata;
             }
             catch (Exception ex)
             {

@@ -55,7 +55,7 @@ namespace PelviNia
             {
                 // Any failure is rethrown as GetUrlException with only the message, so callers
                 // catch a single type.
-                throw new GetUrlException(e.Message + "");
+                throw new GetUrlException(e.Message);
             }
         }
     }

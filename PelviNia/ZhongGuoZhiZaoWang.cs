@@ -39,17 +39,13 @@ namespace PelviNia
 
                 string postdata = "";
 
-                string result = postdata;
-
                 postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
 
                 // Task line: escaped address, URL-encoded tag and site name, separated by spaces.
                 postdata = url + " " + System.Web.HttpUtility.UrlEncode(postdata) + " 中国制造网_搜索任务";
                 postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 
-                result = postdata;
-
-                return result;
+                return postdata;
             }
             catch (Exception ex)
             {

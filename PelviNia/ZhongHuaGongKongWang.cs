@@ -35,8 +35,6 @@ namespace PelviNia
 
                 string postdata = "";
 
-                string result = postdata;
-
                 postdata = postdata + keywords + "_" + categoryidvalue + "_" + province + "_" + city + "_" + biztype + "_" + memberlevel.ToString();
 
                 // The URL-encoded tag keeps the space-separated task line at three fields.
@@ -44,9 +42,7 @@ namespace PelviNia
 
                 postdata = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + postdata + "\" /><postdatas></postdatas></tasksetting>";
 
-                result = postdata;
-
-                return result;
+                return postdata;
             }
             catch (Exception ex)
             {

@@ -43,7 +43,7 @@ namespace PelviNia
             }
             catch (Exception e)
             {
-                throw new GetUrlException(e.Message + "");
+                throw new GetUrlException(e.Message);
             }
         }
 
