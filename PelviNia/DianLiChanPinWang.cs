@@ -13,14 +13,14 @@ namespace PelviNia
             {
                 // The page placeholder stays in the URL for the crawler to substitute. Only the
                 // keyword is filled, encoded as code page 936.
-                string str1 = "http://www.powerproduct.com/search/s2.asp?page=[分页变量]&searchWord=[关键字]";
+                string url = "http://www.powerproduct.com/search/s2.asp?page=[分页变量]&searchWord=[关键字]";
 
-                str1 = str1.Replace("[关键字]", System.Web.HttpUtility.UrlEncode(keywords, Encoding.GetEncoding(936)));
+                url = url.Replace("[关键字]", System.Web.HttpUtility.UrlEncode(keywords, Encoding.GetEncoding(936)));
 
                 try
                 {
                     //将URL连接符更换
-                    str1 = str1.Replace("&", "&amp;");
+                    url = url.Replace("&", "&amp;");
 
                 }
                 catch (Exception ex)
@@ -35,7 +35,7 @@ namespace PelviNia
 
                 // The value holds URL, summary and label separated by single spaces. Category,
                 // region, type and membership appear only in the summary.
-                string searchUrl = str1 + " " + System.Web.HttpUtility.UrlEncode(infoStr) + " " + "电力产品网_搜索任务";
+                string searchUrl = url + " " + System.Web.HttpUtility.UrlEncode(infoStr) + " " + "电力产品网_搜索任务";
 
                 string str = @"<?xml version=""1.0"" encoding=""utf-8"" ?><tasksetting><url urlvalue=""" + searchUrl + @""" /><postdatas></postdatas></tasksetting>";
 

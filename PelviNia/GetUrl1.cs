@@ -229,8 +229,8 @@ namespace PelviNia
                 // "全部国家" and "in all categories" are the select-all options and mean no filter.
                 if (country != "" && country != "全部国家")
                 {
-                    string ContryValue = HttpUtility.UrlEncode(country, System.Text.Encoding.UTF8);
-                    url = url.Replace("[国家]", ContryValue);//
+                    string CountryValue = HttpUtility.UrlEncode(country, System.Text.Encoding.UTF8);
+                    url = url.Replace("[国家]", CountryValue);//
                 }
                 else
                 {
@@ -290,15 +290,15 @@ namespace PelviNia
             {
                 //http://search.paper.com.cn/company_result.php
                 string url = "http://search.paper.com.cn/company_result.php " + HttpUtility.UrlEncode(keywords) + " 中国纸网_搜索任务";
-                string HTTP_GD = "";
+                string keywordvalue = "";
                 // A null or empty keyword posts an empty keywords field.
                 if (keywords != null && keywords != "")
                 {
-                    HTTP_GD = HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936));
+                    keywordvalue = HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936));
                 }
 
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + url + "\" /><postdatas>";
-                xml += "<postdata postname=\"keywords\" poststartvalue=\"" + HTTP_GD + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
+                xml += "<postdata postname=\"keywords\" poststartvalue=\"" + keywordvalue + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
                 xml += "<postdata postname=\"page\" poststartvalue=\"1\" isconst=\"false\" iscutpage=\"true\" setp=\"1\" />";
                 xml += "</postdatas></tasksetting>";
                 return xml;
@@ -923,16 +923,16 @@ namespace PelviNia
                 // suffix is added. "page" is the paging post field.
                 string url = "http://www.a.com.cn/enterprise/awhy/List.asp " + HttpUtility.UrlEncode(keywords) + " 中华广告网";
 
-                string HTTP_GD = HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936));
+                string keywordvalue = HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936));
                 // Category and province are posted GBK-encoded like the keyword; "全部省" posts an
                 // empty province. smallSort is always posted empty.
-                string HTTP_LX = HttpUtility.UrlEncode(categoryidvalue, System.Text.Encoding.GetEncoding(936));
-                string HTTP_Province = province == "全部省" ? "" : HttpUtility.UrlEncode(province, System.Text.Encoding.GetEncoding(936));
+                string categoryvalue = HttpUtility.UrlEncode(categoryidvalue, System.Text.Encoding.GetEncoding(936));
+                string provincevalue = province == "全部省" ? "" : HttpUtility.UrlEncode(province, System.Text.Encoding.GetEncoding(936));
                 string xml = "<?xml version=\"1.0\" encoding=\"utf-8\" ?><tasksetting><url urlvalue=\"" + url + "\" /><postdatas>";
                 xml += "<postdata postname=\"page\" poststartvalue=\"1\" isconst=\"false\" iscutpage=\"true\" setp=\"1\" />";
-                xml += "<postdata postname=\"Keywd\" poststartvalue=\"" + HTTP_GD + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
-                xml += "<postdata postname=\"InfoType\" poststartvalue=\"" + HTTP_LX + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
-                xml += "<postdata postname=\"Province\" poststartvalue=\"" + HTTP_Province + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
+                xml += "<postdata postname=\"Keywd\" poststartvalue=\"" + keywordvalue + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
+                xml += "<postdata postname=\"InfoType\" poststartvalue=\"" + categoryvalue + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
+                xml += "<postdata postname=\"Province\" poststartvalue=\"" + provincevalue + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
                 xml += "<postdata postname=\"smallSort\" poststartvalue=\"\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
                 xml += "</postdatas></tasksetting>";
                 return xml;

@@ -16,7 +16,7 @@ namespace PelviNia
         {
             String StrUrl;
 
-            String DecodeStrUrl;
+            String UrlValue;
             String strXMLValue;
 
             try
@@ -40,18 +40,18 @@ namespace PelviNia
                 }
 
                 //后加的关键词标识码
-                String A = "";
+                String TaskName = "";
 
                 // The tag joins all six inputs with '_'.
-                A = A + keywords + @"_" + categoryidvalue + @"_" + province + @"_" + city
+                TaskName = TaskName + keywords + @"_" + categoryidvalue + @"_" + province + @"_" + city
                         + @"_" + biztype + @"_" + memberlevel.ToString();
 
 
                 //构建第一个Url.
-                DecodeStrUrl = StrUrl + " " + HttpUtility.UrlEncode(A) + " 500强_搜索任务";
+                UrlValue = StrUrl + " " + HttpUtility.UrlEncode(TaskName) + " 500强_搜索任务";
 
                 strXMLValue = @"<?xml version=""1.0"" encoding=""utf-8"" ?>" +
-                    @"<tasksetting><url urlvalue=""" + DecodeStrUrl + @""" /><postdatas></postdatas></tasksetting>";
+                    @"<tasksetting><url urlvalue=""" + UrlValue + @""" /><postdatas></postdatas></tasksetting>";
 
                 return strXMLValue;
 

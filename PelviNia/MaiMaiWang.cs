@@ -20,12 +20,12 @@ namespace PelviNia
 
                 if (keywords != null && keywords != "")
 				{
-                    string keywodvalue = HttpUtility.UrlEncode(keywords, Encoding.GetEncoding(936));
+                    string keywordvalue = HttpUtility.UrlEncode(keywords, Encoding.GetEncoding(936));
                     // The encoded keyword and the site label are appended after a space, so the
                     // description is part of the string being replaced below.
                     urlpage = "http://search.www.com.cn/searchCompany.aspx?keyword=[关键字]&Industry=[行业]&Region=[省市]&bizType=4&pageSize=40&InfoCate=0&postTime=0&pageNumber=[分页变量] " + HttpUtility.UrlEncode(keywords) + " 买麦网_搜索任务";
 
-                    urlpage = urlpage.Replace("[关键字]", keywodvalue);
+                    urlpage = urlpage.Replace("[关键字]", keywordvalue);
 
 				}
 				else

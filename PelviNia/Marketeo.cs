@@ -27,8 +27,8 @@ namespace PelviNia
 
                 if (country != "" && country != "全部国家")
                 {
-                    string fenleijiage = HttpUtility.UrlEncode(country, Encoding.UTF8);
-                    urlpage = urlpage.Replace("[国家]", fenleijiage);
+                    string countryvalue = HttpUtility.UrlEncode(country, Encoding.UTF8);
+                    urlpage = urlpage.Replace("[国家]", countryvalue);
                 }
                 else
                 {

@@ -19,7 +19,7 @@ namespace PelviNia
             String biztype, Boolean memberlevel)
         {
             String StrUrl;
-            String DecodeStrUrl;
+            String UrlValue;
             String strXMLValue;
 
             try
@@ -43,18 +43,18 @@ namespace PelviNia
                 StrUrl = StrUrl.Replace("[经营模式]", HttpUtility.UrlEncode(biztype, System.Text.Encoding.GetEncoding(936)));
 
                 //后加的关键词标识码
-                String A = "";
+                String TaskName = "";
 
                 // The tag joins all six inputs with '_'.
-                A = A + keywords + @"_" + categoryidvalue + @"_" + province + @"_" + city
+                TaskName = TaskName + keywords + @"_" + categoryidvalue + @"_" + province + @"_" + city
                         + @"_" + biztype + @"_" + memberlevel.ToString();
 
 
                 //构建第一个Url.
-                DecodeStrUrl = StrUrl + " " + HttpUtility.UrlEncode(A) + " 我要仪器网_搜索任务";
+                UrlValue = StrUrl + " " + HttpUtility.UrlEncode(TaskName) + " 我要仪器网_搜索任务";
 
                 strXMLValue = @"<?xml version=""1.0"" encoding=""utf-8"" ?>" +
-                    @"<tasksetting><url urlvalue=""" + DecodeStrUrl + @""" /><postdatas></postdatas></tasksetting>";
+                    @"<tasksetting><url urlvalue=""" + UrlValue + @""" /><postdatas></postdatas></tasksetting>";
 
                 return strXMLValue;
 

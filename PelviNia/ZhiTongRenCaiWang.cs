@@ -24,17 +24,17 @@ namespace PelviNia
                 // The posted keyword is encoded with code page 936. The site expects GBK bytes in
                 // the form.
                 string keywordssearch = System.Web.HttpUtility.UrlEncode(keywords, System.Text.Encoding.GetEncoding(936));
-                string cmb3 = province;
+                string joblocation = province;
                 // A non-empty city other than "全部市" replaces the province, so only one place is
                 // posted.
                 if (city != "" && city != "全部市")
                 {
-                    cmb3 = city;
+                    joblocation = city;
                 }
 
                 // A fixed placeholder that is sent GBK-encoded as cityKeyWord.
-                string paofile = "镇/区/街";
-                paofile = System.Web.HttpUtility.UrlEncode(paofile, System.Text.Encoding.GetEncoding(936));
+                string citykeyword = "镇/区/街";
+                citykeyword = System.Web.HttpUtility.UrlEncode(citykeyword, System.Text.Encoding.GetEncoding(936));
                 // Each postdata is a constant field. isconst=true and iscutpage=false mean no
                 // value changes per page. The spelling "setp" is kept because the reader matches
                 // on it.
@@ -49,8 +49,8 @@ namespace PelviNia
                 postdata += "<postdata postname=\"key\" poststartvalue=\"" + keywordssearch + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
                 // The location is inserted raw, without URL or XML escaping. A quote or '&' in it
                 // would break the XML.
-                postdata += "<postdata postname=\"joblocation\" poststartvalue=\""+cmb3+"\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
-                postdata += "<postdata postname=\"cityKeyWord\" poststartvalue=\"" + paofile + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
+                postdata += "<postdata postname=\"joblocation\" poststartvalue=\""+joblocation+"\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
+                postdata += "<postdata postname=\"cityKeyWord\" poststartvalue=\"" + citykeyword + "\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
                 postdata +="<postdata postname=\"jobfunction\" poststartvalue=\"null\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
                 postdata +="<postdata postname=\"subKey\" poststartvalue=\"\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";
                 postdata +="<postdata postname=\"i_updatedate\" poststartvalue=\"on\" isconst=\"true\" iscutpage=\"false\" setp=\"0\" />";

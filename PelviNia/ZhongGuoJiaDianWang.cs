@@ -17,7 +17,7 @@ namespace PelviNia
         public string GetUrl(string keywords, string categoryidvalue, string province, string city, string biztype, Boolean memberlevel)
         {
             String StrUrl;
-            String DecodeStrUrl;
+            String UrlValue;
             String strXMLValue;
             try
             {
@@ -34,20 +34,20 @@ namespace PelviNia
 
 
                 //后加的关键词标识码
-                String A = "";
+                String TaskName = "";
 
                 // The tag joins all six inputs with '_', including empty ones.
-                A = A + keywords + @"_" + categoryidvalue + @"_" + province + @"_" + city
+                TaskName = TaskName + keywords + @"_" + categoryidvalue + @"_" + province + @"_" + city
                         + @"_" + biztype + @"_" + memberlevel.ToString();
 
 
                 //构建第一个Url.	
-                DecodeStrUrl = StrUrl + " " + HttpUtility.UrlEncode(A) + " 中国家电网_搜索任务";
+                UrlValue = StrUrl + " " + HttpUtility.UrlEncode(TaskName) + " 中国家电网_搜索任务";
 
 
 
                 strXMLValue = @"<?xml version=""1.0"" encoding=""utf-8"" ?>" +
-                    @"<tasksetting><url urlvalue=""" + DecodeStrUrl + @""" /><postdatas></postdatas></tasksetting>";
+                    @"<tasksetting><url urlvalue=""" + UrlValue + @""" /><postdatas></postdatas></tasksetting>";
 
                 return strXMLValue;
 

@@ -16,7 +16,7 @@ namespace PelviNia
         public string GetUrl(String keywords, String categoryidvalue, String province, String city, String biztype, Boolean memberlevel)
         {
             String StrUrl;
-            String DecodeStrUrl;
+            String UrlValue;
             String strXMLValue;
 
             try
@@ -63,20 +63,20 @@ namespace PelviNia
                     StrUrl = StrUrl.Replace("[关键字]", "");
                 }
                 //后加的关键词标识码
-                String A = "";
+                String TaskName = "";
 
                 // The task tag joins all six inputs with '_'. For example, "铝", "", "河南", "", "",
                 // false gives "铝___河南___False". The middle segments stay empty when a value is
                 // empty.
-                A = A + keywords + @"_" + categoryidvalue + @"_" + province + @"_" + city
+                TaskName = TaskName + keywords + @"_" + categoryidvalue + @"_" + province + @"_" + city
                         + @"_" + biztype + @"_" + memberlevel.ToString();
 
 
                 // The tag is URL-encoded with the default UTF-8 encoding before being appended
                 // after the address.
-                DecodeStrUrl = StrUrl + " " + HttpUtility.UrlEncode(A) + " 中国铝业网_搜索任务";
+                UrlValue = StrUrl + " " + HttpUtility.UrlEncode(TaskName) + " 中国铝业网_搜索任务";
                 strXMLValue = @"<?xml version=""1.0"" encoding=""utf-8"" ?>" +
-                    @"<tasksetting><url urlvalue=""" + DecodeStrUrl + @""" /><postdatas></postdatas></tasksetting>";
+                    @"<tasksetting><url urlvalue=""" + UrlValue + @""" /><postdatas></postdatas></tasksetting>";
 
                 return strXMLValue;
 
