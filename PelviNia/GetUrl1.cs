@@ -519,11 +519,11 @@ namespace PelviNia
 
                         System.Text.RegularExpressions.Regex cateRegex = new System.Text.RegularExpressions.Regex(categoryString, System.Text.RegularExpressions.RegexOptions.IgnoreCase | System.Text.RegularExpressions.RegexOptions.Singleline);
 
-                        System.Text.RegularExpressions.Match match1 = cateRegex.Match(content);
+                        System.Text.RegularExpressions.Match match = cateRegex.Match(content);
 
-                        if (match1.Success)
+                        if (match.Success)
                         {
-                            string CategoryURL = match1.Groups["url"].Value;
+                            string CategoryURL = match.Groups["url"].Value;
                             // Rewrites the first "0-25" in the found link to the page placeholder.
                             // The other links share one form, so the first match is taken to be
                             // the paging part.
