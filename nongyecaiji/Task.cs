@@ -190,7 +190,7 @@ namespace nongyecaiji
         }
 
         /// <summary>
-        /// name=value&amp;… of the post fields for page k, or null where the rule posts nothing. The
+        /// name=value&amp;… of the post fields for the current page, or null where the rule posts nothing. The
         /// values are already URL-encoded by the builders.
         /// </summary>
         private string GetPostBody()
